@@ -26,6 +26,13 @@ namespace kolory
                 return;
 
             _contentLoaded = true;
+            global::Windows.UI.Xaml.Application.LoadComponent(this, new global::System.Uri("ms-appx:///MainPage.xaml"));
+
+            LayoutRoot = (global::Windows.UI.Xaml.Controls.Grid)this.FindName("LayoutRoot");
+            Rectangle1 = (global::Windows.UI.Xaml.Shapes.Rectangle)this.FindName("Rectangle1");
+            Slider1 = (global::Windows.UI.Xaml.Controls.Slider)this.FindName("Slider1");
+            Slider2 = (global::Windows.UI.Xaml.Controls.Slider)this.FindName("Slider2");
+            Slider3 = (global::Windows.UI.Xaml.Controls.Slider)this.FindName("Slider3");
         }
 
         /// <summary>
