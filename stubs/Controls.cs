@@ -183,8 +183,8 @@ namespace Windows.UI.Xaml.Controls
     }
 
     /// <summary>
-    /// Plays nothing: audio output is a device. Setting a source prints one line, and an input line
-    /// aimed at the element ends the media that plays.
+    /// Plays nothing: audio output is a device. Setting a source prints one line and closes the
+    /// source it replaces, and an input line aimed at the element ends the media that plays.
     /// </summary>
     public class MediaElement : FrameworkElement
     {
@@ -195,6 +195,7 @@ namespace Windows.UI.Xaml.Controls
 
         public void SetSource(IRandomAccessStream stream, string mimeType)
         {
+            (source as RandomAccessStream)?.File.Dispose();
             source = stream;
             Console.WriteLine("media: " + Path.GetFileName(((RandomAccessStream)stream).File.Name) + " " + mimeType);
         }

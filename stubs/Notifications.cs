@@ -86,8 +86,8 @@ namespace Windows.UI.Notifications
 {
     public enum TileTemplateType
     {
-        TileWideText09,
-        TileWidePeekImageCollection06,
+        TileWideText01,
+        TileWidePeekImageCollection05,
     }
 
     public enum ToastTemplateType
@@ -104,7 +104,7 @@ namespace Windows.UI.Notifications
 
         public static XmlDocument GetTemplateContent(TileTemplateType type)
         {
-            return XmlDocument.Template("tile", type.ToString(), type == TileTemplateType.TileWideText09 ? 3 : 2);
+            return XmlDocument.Template("tile", type.ToString(), type == TileTemplateType.TileWideText01 ? 5 : 2);
         }
     }
 

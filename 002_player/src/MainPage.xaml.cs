@@ -120,7 +120,7 @@ namespace player
             var tileUpdater = TileUpdateManager.CreateTileUpdaterForApplication();
             // This wide template has two text elements: the first gets the fixed heading and the
             // second the song name.
-            XmlDocument xml = TileUpdateManager.GetTemplateContent(TileTemplateType.TileWidePeekImageCollection06);
+            XmlDocument xml = TileUpdateManager.GetTemplateContent(TileTemplateType.TileWidePeekImageCollection05);
 
             IXmlNode node = xml.GetElementsByTagName("text").First();
             node.AppendChild(xml.CreateTextNode("Now playing:"));

@@ -28,9 +28,9 @@ namespace kolory
         }
         public void zmienWygladKafelka(Color kolor)
         {
-            // TileWideText09 has at least three text elements; Item(1) and Item(2) below would
-            // return null if the template had fewer.
-            var szablon = TileUpdateManager.GetTemplateContent(TileTemplateType.TileWideText09);
+            // TileWideText01 has five text elements, a heading and four lines; Item(1) and Item(2)
+            // below would return null if the template had fewer.
+            var szablon = TileUpdateManager.GetTemplateContent(TileTemplateType.TileWideText01);
 
             IXmlNode nAnglobel = szablon.GetElementsByTagName("text").First();
             // The first text line holds the heading; later lines hold the decimal and hex values.
