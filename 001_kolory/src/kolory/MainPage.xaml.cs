@@ -32,17 +32,17 @@ namespace kolory
             // below would return null if the template had fewer.
             var szablon = TileUpdateManager.GetTemplateContent(TileTemplateType.TileWideText01);
 
-            IXmlNode nAnglobel = szablon.GetElementsByTagName("text").First();
+            IXmlNode węzeł = szablon.GetElementsByTagName("text").First();
             // The first text line holds the heading; later lines hold the decimal and hex values.
-            nAnglobel.AppendChild(szablon.CreateTextNode("Kolory:"));
-            nAnglobel = szablon.GetElementsByTagName("text").Item(1);
-            nAnglobel.AppendChild(szablon.CreateTextNode(SkładoweKoloruDec(kolor)));
-            nAnglobel = szablon.GetElementsByTagName("text").Item(2);
-            nAnglobel.AppendChild(szablon.CreateTextNode("HEX: " + SkładoweKoloruHex(kolor)));
+            węzeł.AppendChild(szablon.CreateTextNode("Kolory:"));
+            węzeł = szablon.GetElementsByTagName("text").Item(1);
+            węzeł.AppendChild(szablon.CreateTextNode(SkładoweKoloruDec(kolor)));
+            węzeł = szablon.GetElementsByTagName("text").Item(2);
+            węzeł.AppendChild(szablon.CreateTextNode("HEX: " + SkładoweKoloruHex(kolor)));
 
-            TileNotification tileNotiff = new TileNotification(szablon);
+            TileNotification tileNotification = new TileNotification(szablon);
             // Each update replaces the tile's current content instead of adding to a queue.
-            tu.Update(tileNotiff);
+            tu.Update(tileNotification);
         }
         private void Slider_ValueChanged(object sender, Windows.UI.Xaml.RoutedPropertyChangedEventArgs e)
         {
